@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using GoogleMobileAds.Api;
+
+public class adManager : MonoBehaviour {
+    public string bannerId;
+    public static adManager Instance { get; set; }
+
+    // Use this for initialization
+    void Start()
+    {
+        // Instance is assigned in Start, so reads before then see null. A later copy overwrites
+        // it.
+        Instance = this;
+        // This keeps the object alive across scene loads.
+        DontDestroyOnLoad(this.gameObject);
+    }
+
+    public void ShowBanner()
+    {
+
+      
+    }
+  public  void ShowVideo()
+    {
+        
+       
+    }
+   }
