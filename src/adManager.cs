@@ -18,12 +18,12 @@ public class adManager : MonoBehaviour {
 
     public void ShowBanner()
     {
-
-      
+        BannerView banner = new BannerView(bannerId, AdSize.Banner, AdPosition.Top);
+        banner.LoadAd(new AdRequest.Builder().Build());
+        banner.Show();
     }
   public  void ShowVideo()
     {
-        
-       
+        Advertisement.Show();
     }
    }

@@ -31,7 +31,9 @@ public class admob : MonoBehaviour {
     }
     public void ShowFullAds()
     {
-
+        fullAdmob = new InterstitialAd("ca-app-pub-0000000000000000/0000000000");
+        fullAdmob.LoadAd(new AdRequest.Builder().Build());
+        fullAdmob.Show();
     }
   
 

@@ -49,11 +49,12 @@ public class dialogues : MonoBehaviour {
     }
     public void girlDialogue2()
     {
-        // Runs only while chk is false, then sets chkCome and starts the girl's voice.
+        // Runs only while chk is false, then sets chk, which opens girlDialogue4, and starts the
+        // girl's voice.
         if (!chk)
             {
                 Dialogues[1].SetActive(true);
-                this.chkCome = true;
+                this.chk = true;
 
                 st.girlWhatHappenVoice();
             
