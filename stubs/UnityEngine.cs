@@ -117,34 +117,33 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         float level = 1, pan;
-        bool playing;
         public AudioClip clip;
-        public bool isPlaying => playing;
+        public bool isPlaying { get; private set; }
 
         // A change is heard only while the source plays.
         public float volume
         {
             get => level;
-            set { if (playing && value != level) Say("volume " + Output.Number(value)); level = value; }
+            set { if (isPlaying && value != level) Say("volume " + Output.Number(value)); level = value; }
         }
 
         public float panStereo
         {
             get => pan;
-            set { if (playing && value != pan) Say("pan " + Output.Number(value)); pan = value; }
+            set { if (isPlaying && value != pan) Say("pan " + Output.Number(value)); pan = value; }
         }
 
         public void Play()
         {
             if (!gameObject.activeSelf) { Say("can not play a disabled audio source"); return; }
-            playing = true;
+            isPlaying = true;
             Say("plays " + clip?.name + " (volume " + Output.Number(level) + ", pan " + Output.Number(pan) + ")");
         }
 
         public void Stop()
         {
-            if (playing) Say("stops " + clip?.name);
-            playing = false;
+            if (isPlaying) Say("stops " + clip?.name);
+            isPlaying = false;
         }
 
         // Plays on a source of its own, so such clips may overlap.
