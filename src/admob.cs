@@ -35,6 +35,11 @@ public class admob : MonoBehaviour {
         fullAdmob.LoadAd(new AdRequest.Builder().Build());
         fullAdmob.Show();
     }
+    void OnDestroy()
+    {
+        // The native banner outlives this object unless it is destroyed with it.
+        if (banner != null) banner.Destroy();
+    }
   
 
 }

@@ -24,7 +24,7 @@ public class bee_Sound : MonoBehaviour {
     }
     public void soundBeeMaxVol()
     {
-       if(!beeSound)
+       if(!beeSound.activeSelf)
         {
        beeSound.SetActive(true);
         }
@@ -35,7 +35,7 @@ public class bee_Sound : MonoBehaviour {
     }
     public void soundBeeMinVol()
     {
-       if (!beeSound)
+       if (!beeSound.activeSelf)
         {
             beeSound.SetActive(true);
         }
@@ -45,7 +45,7 @@ public class bee_Sound : MonoBehaviour {
     }
     public void soundBeeleft()
     {
-       if (!beeSound)
+       if (!beeSound.activeSelf)
         {
             beeSound.SetActive(true);
         }
@@ -55,7 +55,7 @@ public class bee_Sound : MonoBehaviour {
     }
     public void soundBeeright()
     {
-       if (!beeSound)
+       if (!beeSound.activeSelf)
         {
             beeSound.SetActive(true);
         }
@@ -65,7 +65,7 @@ public class bee_Sound : MonoBehaviour {
     public void soundBeecenter()
     {
        
-        if (!beeSound)
+        if (!beeSound.activeSelf)
         {
             beeSound.SetActive(true);
         }

@@ -38,6 +38,12 @@ namespace GoogleMobileAds.Api
         {
             if (loaded) Console.WriteLine(ad + ": shown");
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+            Console.WriteLine(ad + ": destroyed");
+        }
     }
 
     public class InterstitialAd
