@@ -4,6 +4,7 @@ using GoogleMobileAds.Api;
 
 public class adManager : MonoBehaviour {
     public string bannerId;
+    private BannerView banner;
     public static adManager Instance { get; set; }
 
     // Use this for initialization
@@ -18,8 +19,12 @@ public class adManager : MonoBehaviour {
 
     public void ShowBanner()
     {
-        BannerView banner = new BannerView(bannerId, AdSize.Banner, AdPosition.Top);
-        banner.LoadAd(new AdRequest.Builder().Build());
+        // One banner serves every call; a new one each time would stack on the screen.
+        if (banner == null)
+        {
+            banner = new BannerView(bannerId, AdSize.Banner, AdPosition.Top);
+            banner.LoadAd(new AdRequest.Builder().Build());
+        }
         banner.Show();
     }
   public  void ShowVideo()
