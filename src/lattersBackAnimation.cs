@@ -17,11 +17,10 @@ public class lattersBackAnimation : MonoBehaviour {
         backBtn.SetActive(false);
         backGround.SetActive(false);
         
-      coundEffects sound=new coundEffects();
-      sound.sound=  GetComponent<AudioSource>();
+      AudioSource sound = GetComponent<AudioSource>();
       // Clearing the clip and stopping silences this object's own AudioSource.
-      sound.sound.clip = null;
-       sound.sound.Stop();
+      sound.clip = null;
+       sound.Stop();
        Animator animator1 = girl.GetComponent<Animator>();
        animator1.SetInteger("animState", 0);
        loopingBtns.SetActive(false);
