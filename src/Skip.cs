@@ -17,9 +17,9 @@ public class Skip : MonoBehaviour {
     {
         Canvas.SetActive(true);
         // audiolistner must carry an AudioListener, or the next line throws.
-        AudioListener listnminside = audiolistner.GetComponent<AudioListener>();
+        AudioListener listener = audiolistner.GetComponent<AudioListener>();
         // This silences everything heard through that listener while Canvas is shown.
-        listnminside.enabled = false;
+        listener.enabled = false;
        
     }
 }

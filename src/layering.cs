@@ -23,9 +23,9 @@ public class layering : MonoBehaviour {
         rays.SetActive(false);
         loopingBtn.SetActive(false);
         // Music starts at 0.8, ducks to 0.2 while a letter is shown and returns to 0.4 afterwards.
-        AudioSource o = music.GetComponent<AudioSource>();
-        o.Play();
-        o.volume = 0.8f;
+        AudioSource musicSource = music.GetComponent<AudioSource>();
+        musicSource.Play();
+        musicSource.volume = 0.8f;
 	
 	}
 	
@@ -54,8 +54,8 @@ public class layering : MonoBehaviour {
         tpanimation.SetInteger("animState", 1);
         particles.Play();
         text.SetActive(true);
-        AudioSource o = music.GetComponent<AudioSource>();
-        o.volume = 0.2f;
+        AudioSource musicSource = music.GetComponent<AudioSource>();
+        musicSource.volume = 0.2f;
 
     }
     public void chngeLayerDown()
@@ -67,8 +67,8 @@ public class layering : MonoBehaviour {
         particles.Stop();
         text.SetActive(false);
         rays.SetActive(false);
-        AudioSource o = music.GetComponent<AudioSource>();
-        o.volume = 0.4f;
+        AudioSource musicSource = music.GetComponent<AudioSource>();
+        musicSource.volume = 0.4f;
 
        
     }

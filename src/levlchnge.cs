@@ -24,9 +24,9 @@ public class levlchnge : MonoBehaviour {
         // Needs an active object named bgMusic in the scene, or Find returns null and the next
         // line fails.
         GameObject bgmusic = GameObject.Find("bgMusic");
-        AudioSource o = bgmusic.GetComponent<AudioSource>();
+        AudioSource musicSource = bgmusic.GetComponent<AudioSource>();
 
-        o.Stop();
+        musicSource.Stop();
     }
 
 
